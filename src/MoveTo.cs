@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty; the scene scripts only create one.
+/// </summary>
+public class MoveTo : MonoBehaviour {
+}
