@@ -188,6 +188,11 @@ public class MachineController : MonoBehaviour {
 
 
     }
+    // p1's arrival sends the pieces off to new random points, for as long as the celebration lasts.
+    void call2()
+    {
+        call1();
+    }
     void nexteffect()
     {
         GameObject.Find("next").AddComponent<LeftArrowEffect>();

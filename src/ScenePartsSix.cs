@@ -51,6 +51,11 @@ public class ScenePartsSix : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find("p4"),iTween.Hash("x",Random.Range(-4.86f,4.49f),"y",Random.Range(-3.23f,2.40f),"speed",6.0f,"easetype",iTween.EaseType.linear));
 	}
 	
+	// p1's arrival sends the pieces off to new random points, for as long as the celebration lasts.
+	void call2()
+	{
+		call1();
+	}
 	void nexteffect()
 	{
 		// Each call adds one more LeftArrowEffect to the arrow.

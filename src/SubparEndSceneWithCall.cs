@@ -30,8 +30,13 @@ public class SubparEndSceneWithCall : MonoBehaviour {
 		for(int i=1;i<=2;i++){
 			GameObject.Find("subpar"+i).GetComponent<ParticleSystem>().Play();
 		}
+		call1 ();
 		GameObject.Find ("task5").GetComponent<AudioSource> ().Play ();
 		GameObject.Find ("task4").GetComponent<AudioSource> ().Play ();
+	}
+	// p1's arrival sends the pieces off to new random points, for as long as the celebration lasts.
+	void call2(){
+		call1();
 	}
 	void nexteffect(){
 		GameObject.Find("next").AddComponent<LeftArrowEffect>();

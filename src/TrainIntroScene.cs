@@ -112,6 +112,10 @@ public class TrainIntroScene : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find("p3"),iTween.Hash("x",Random.Range(-4.86F,4.49F),"y",Random.Range(-3.23F,2.4F),"speed",6f,"easetype",iTween.EaseType.linear));
 		iTween.MoveTo(GameObject.Find("p4"),iTween.Hash("x",Random.Range(-4.86F,4.49F),"y",Random.Range(-3.23F,2.4F),"speed",6f,"easetype",iTween.EaseType.linear));
 	}
+	// p1's arrival sends the pieces off to new random points, for as long as the celebration lasts.
+	void call2(){
+		call1();
+	}
 	void nexteffect(){
 		GameObject.Find("next").AddComponent<LeftArrowEffect>();
 	}

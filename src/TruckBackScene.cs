@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Drives the truck through two passes; truckcounter1 is static, so its value carries across scene
-/// loads unless something resets it.
+/// Drives the truck through two passes; truckcounter1 is static, so Start resets it on every scene
+/// load.
 /// </summary>
 public class TruckBackScene : MonoBehaviour {
 	/// <summary>
@@ -12,7 +12,7 @@ public class TruckBackScene : MonoBehaviour {
 	public static int truckcounter1;
 	// Use this for initialization
 	void Start () {
-	
+		truckcounter1 = 1;
 	}
 	
 	public void backscene()
@@ -117,6 +117,11 @@ public class TruckBackScene : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find("p4"),iTween.Hash("x",Random.Range(-4.86f,4.49f),"y",Random.Range(-3.23f,2.40f),"speed",6.0f,"easetype",iTween.EaseType.linear));
 	}
 	
+	// p1's arrival sends the pieces off to new random points, for as long as the celebration lasts.
+	void call2()
+	{
+		call1();
+	}
 	void nexteffect()
 	{
 		GameObject.Find("next").AddComponent<LeftArrowEffect>();

@@ -20,14 +20,16 @@ public class TruckEndScene : MonoBehaviour {
 	void rateus(){
 	}
 	public void endscene(){
-		// nexteffect is sent to this object when the bounce ends, but this class defines no such
-		// method.
+		// nexteffect is sent to this object when the bounce ends.
 		iTween.MoveTo(GameObject.Find("next"),iTween.Hash("x",(float)8.91,"y",(float)-1.14,"time",1.0F,"easetype",iTween.EaseType.easeOutBounce,"oncomplete","nexteffect","oncompletetarget",this.gameObject));
 		for(int i=1;i<=2;i++){
 			GameObject.Find("subpar"+i).GetComponent<ParticleSystem>().Play();
 		}
 		GameObject.Find ("task5").GetComponent<AudioSource> ().Play ();
 		GameObject.Find ("task4").GetComponent<AudioSource> ().Play ();
+	}
+	void nexteffect(){
+		GameObject.Find("next").AddComponent<LeftArrowEffect>();
 	}
 	// Update is called once per frame
 	void Update () {
