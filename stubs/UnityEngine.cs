@@ -366,12 +366,7 @@ namespace UnityEngine
 		/// <summary>Start once on each behaviour not yet started, then Update on each enabled one.</summary>
 		public static void Frame()
 		{
-			foreach (MonoBehaviour behaviour in Behaviours())
-				if (!behaviour.started && !behaviour.destroyed)
-				{
-					behaviour.started = true;
-					behaviour.Call("Start");
-				}
+			StartNew();
 			foreach (MonoBehaviour behaviour in Behaviours())
 				if (behaviour.enabled && !behaviour.destroyed)
 					behaviour.Call("Update");
@@ -382,6 +377,16 @@ namespace UnityEngine
 				pending = null;
 				Load(next);
 			}
+		}
+
+		static void StartNew()
+		{
+			foreach (MonoBehaviour behaviour in Behaviours())
+				if (!behaviour.started && !behaviour.destroyed)
+				{
+					behaviour.started = true;
+					behaviour.Call("Start");
+				}
 		}
 
 		static MonoBehaviour[] Behaviours()
@@ -401,6 +406,8 @@ namespace UnityEngine
 		/// </summary>
 		public static void Press(Vector3 point)
 		{
+			// As in Unity, Start runs before the first pointer event.
+			StartNew();
 			Input.mousePosition = point;
 			pressed = scene.Where(o => o.GetComponent<BoxCollider>() != null && o.GetComponent<BoxCollider>().bounds.Contains(point))
 				.OrderBy(o => o.transform.position.z)
