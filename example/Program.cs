@@ -45,13 +45,13 @@ public static class Program
 			Engine.Run(Number(words[1]));
 		else if (words[0] == "show")
 			Show();
-		else if (words[0] == "tap" && words.Length == 2 && Find(words[1]) != null)
+		else if (words[0] == "tap" && words.Length == 2 && GameObject.Find(words[1]) != null)
 		{
 			Engine.Press(At(words[1]));
 			Engine.Release();
 			Engine.Frame();
 		}
-		else if (words[0] == "drag" && (words.Length == 3 && Find(words[2]) != null || words.Length == 4) && Find(words[1]) != null)
+		else if (words[0] == "drag" && (words.Length == 3 && GameObject.Find(words[2]) != null || words.Length == 4) && GameObject.Find(words[1]) != null)
 		{
 			Engine.Press(At(words[1]));
 			Engine.Drag(words.Length == 4 ? new Vector3(Number(words[2]), Number(words[3])) : At(words[2]));
@@ -67,14 +67,9 @@ public static class Program
 		return float.Parse(word, CultureInfo.InvariantCulture);
 	}
 
-	static GameObject Find(string name)
-	{
-		return GameObject.Find(name);
-	}
-
 	static Vector3 At(string name)
 	{
-		Vector3 position = Find(name).transform.position;
+		Vector3 position = GameObject.Find(name).transform.position;
 		return new Vector3(position.x, position.y);
 	}
 
