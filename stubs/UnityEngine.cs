@@ -409,9 +409,9 @@ namespace UnityEngine
 			// As in Unity, Start runs before the first pointer event.
 			StartNew();
 			Input.mousePosition = point;
-			pressed = scene.Where(o => o.GetComponent<BoxCollider>() != null && o.GetComponent<BoxCollider>().bounds.Contains(point))
+			pressed = scene.Where(o => o.GetComponent<BoxCollider>()?.bounds.Contains(point) == true)
 				.OrderBy(o => o.transform.position.z)
-				.ThenBy(o => Vector3.Distance(new Vector3(o.transform.position.x, o.transform.position.y), new Vector3(point.x, point.y)))
+				.ThenBy(o => Vector3.Distance((Vector2)o.transform.position, (Vector2)point))
 				.FirstOrDefault();
 			if (pressed != null)
 				pressed.SendMessage("OnMouseDown");
