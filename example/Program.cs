@@ -41,7 +41,7 @@ public static class Program
 		string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0)
 			return;
-		if (words[0] == "wait" && words.Length == 2)
+		if (words[0] == "wait" && words.Length == 2 && Parses(words[1]))
 			Engine.Run(Number(words[1]));
 		else if (words[0] == "show")
 			Show();
@@ -51,7 +51,7 @@ public static class Program
 			Engine.Release();
 			Engine.Frame();
 		}
-		else if (words[0] == "drag" && (words.Length == 3 && GameObject.Find(words[2]) != null || words.Length == 4) && GameObject.Find(words[1]) != null)
+		else if (words[0] == "drag" && (words.Length == 3 && GameObject.Find(words[2]) != null || words.Length == 4 && Parses(words[2]) && Parses(words[3])) && GameObject.Find(words[1]) != null)
 		{
 			Engine.Press(At(words[1]));
 			Engine.Drag(words.Length == 4 ? new Vector3(Number(words[2]), Number(words[3])) : At(words[2]));
@@ -65,6 +65,11 @@ public static class Program
 	static float Number(string word)
 	{
 		return float.Parse(word, CultureInfo.InvariantCulture);
+	}
+
+	static bool Parses(string word)
+	{
+		return float.TryParse(word, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _);
 	}
 
 	static Vector3 At(string name)
