@@ -69,7 +69,7 @@ public static class Program
 
 	static bool Parses(string word)
 	{
-		return float.TryParse(word, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _);
+		return float.TryParse(word, CultureInfo.InvariantCulture, out _);
 	}
 
 	static Vector3 At(string name)
