@@ -9,6 +9,7 @@ public class MachineController : MonoBehaviour {
     int counter;
     int value1;
     int endcounter;
+    int clip;
     
 	// Use this for initialization
 	void Start () {
@@ -112,7 +113,8 @@ public class MachineController : MonoBehaviour {
 
     void resetmachine()
     {
-        GameObject.Find("random" + Random.Range(1, 15)).GetComponent<AudioSource>().Play();
+        clip = Random.Range(1, 15);
+        GameObject.Find("random" + clip).GetComponent<AudioSource>().Play();
 
         for (int i = 1; i <= 2; i++)
         {
@@ -150,7 +152,7 @@ public class MachineController : MonoBehaviour {
     public void endscene() 
     {
         
-        GameObject.Find("random" + Random.Range(1, 15)).GetComponent<AudioSource>().Stop();
+        GameObject.Find("random" + clip).GetComponent<AudioSource>().Stop();
         iTween.MoveTo(GameObject.Find("next"), iTween.Hash("x", 2.79f, "y", 0.95f, "time", 1f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", "nexteffect", "oncompletetarget", gameObject));
         iTween.RotateTo(GameObject.Find("p1")  , iTween.Hash("z", -1080f, "loopType", iTween.LoopType.pingPong, "speed", 1000f, "easeType", iTween.EaseType.linear));
         iTween.RotateTo(GameObject.Find("p2")  , iTween.Hash("z", -1080f, "loopType", iTween.LoopType.pingPong, "speed", 1000f, "easeType", iTween.EaseType.linear));

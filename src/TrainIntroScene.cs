@@ -52,6 +52,8 @@ public class TrainIntroScene : MonoBehaviour {
 		iTween.Stop(GameObject.Find("home"));
 		iTween.Stop(GameObject.Find("retry"));
 		iTween.Stop(GameObject.Find("rateus"));
+		iTween.Stop(GameObject.Find("t1"));
+		iTween.Stop(GameObject.Find("t2"));
 		GameObject.Find("home").transform.localRotation=Quaternion.Euler(0,0,0);
 		GameObject.Find("retry").transform.localRotation=Quaternion.Euler(0,0,0);
 		GameObject.Find("rateus").transform.localRotation=Quaternion.Euler(0,0,0);

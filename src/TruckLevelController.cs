@@ -13,9 +13,8 @@ public class TruckLevelController : MonoBehaviour {
 	void Start () {
 		truckcounter = 1;
 		
-		// The interstitial is loaded only in build index 2, while endscene shows one only in index
-		// 1.
-		if (Application.loadedLevel == 2) 
+		// The interstitial is loaded in build index 1, where endscene shows it.
+		if (Application.loadedLevel == 1) 
 		{
 			TsAdsManager.InitializeAdmobInterstitial();
 		}

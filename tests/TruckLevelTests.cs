@@ -19,6 +19,7 @@ public class TruckLevelTests
 		Assert.Equal(8.76f, Play.At("truck").x, 2);
 		Assert.Equal(-3.82f, Play.At("backcontroller").y, 2);
 		Assert.Null(Play.Find("DepthMask2"));
+		Assert.Contains("TsAdsManager.InitializeAdmobInterstitial", printed);
 		Assert.Contains("TsAdsManager.ShowAdmobInterstitial", printed);
 		Play.Celebrated();
 		Assert.Equal(-0.87f, Play.At("next").y, 2);
@@ -31,7 +32,7 @@ public class TruckLevelTests
 	{
 		string[][] levels =
 		{
-			new[] { "Scene3", "Scene4", "TsAdsManager.InitializeAdmobInterstitial" },
+			new[] { "Scene3", "Scene4", null },
 			new[] { "Scene4", "Scene5", null },
 			new[] { "Scene6", "Scene7", "TsAdsManager.ShowUnityAd" },
 			new[] { "Scene7", "Scene8", null },
