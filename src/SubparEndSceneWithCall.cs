@@ -26,7 +26,7 @@ public class SubparEndSceneWithCall : MonoBehaviour {
 	public void endscene(){
 		// The arrow lands at x 8.91, y -1.14; the bounce ease makes it settle with a rebound
 		// before nexteffect adds its looping effect.
-		iTween.MoveTo(GameObject.Find("next"),iTween.Hash("x",(float)8.91,"y",(float)-1.14,"time",1.0F,"easetype",iTween.EaseType.easeOutBounce,"oncomplete","nexteffect","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find("next"),iTween.Hash("x",8.91F,"y",-1.14F,"time",1.0F,"easetype",iTween.EaseType.easeOutBounce,"oncomplete","nexteffect","oncompletetarget",this.gameObject));
 		for(int i=1;i<=2;i++){
 			GameObject.Find("subpar"+i).GetComponent<ParticleSystem>().Play();
 		}

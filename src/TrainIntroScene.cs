@@ -31,9 +31,9 @@ public class TrainIntroScene : MonoBehaviour {
 	/// </summary>
 	void stoptrain(){
 		iTween.MoveTo(GameObject.Find("train"),iTween.Hash("x",39.93F,"time",1.0F,"islocal",true,"easetype",iTween.EaseType.linear));
-		iTween.MoveTo(GameObject.Find("home"),iTween.Hash("x",26.68F,"y",(float)-1.5,"time",1.0F,"islocal",true,"easetype",iTween.EaseType.linear));
-		iTween.MoveTo(GameObject.Find("retry"),iTween.Hash("x",28.35F,"y",(float)-1.5,"time",1.0F,"islocal",true,"easetype",iTween.EaseType.linear));
-		iTween.MoveTo(GameObject.Find("rateus"),iTween.Hash("x",29.99F,"y",(float)-1.5,"time",1.0F,"islocal",true,"easetype",iTween.EaseType.linear));
+		iTween.MoveTo(GameObject.Find("home"),iTween.Hash("x",26.68F,"y",-1.5F,"time",1.0F,"islocal",true,"easetype",iTween.EaseType.linear));
+		iTween.MoveTo(GameObject.Find("retry"),iTween.Hash("x",28.35F,"y",-1.5F,"time",1.0F,"islocal",true,"easetype",iTween.EaseType.linear));
+		iTween.MoveTo(GameObject.Find("rateus"),iTween.Hash("x",29.99F,"y",-1.5F,"time",1.0F,"islocal",true,"easetype",iTween.EaseType.linear));
 		iTween.RotateTo(GameObject.Find("home"), iTween.Hash("z", -1080.0F, "loopType", iTween.LoopType.loop, "speed", 1000.0F, "easeType", iTween.EaseType.linear));
 		iTween.RotateTo(GameObject.Find("retry"), iTween.Hash("z", -1080.0F, "loopType", iTween.LoopType.loop, "speed", 1000.0F, "easeType", iTween.EaseType.linear));
 		iTween.RotateTo(GameObject.Find("rateus"), iTween.Hash("z", -1080.0F, "loopType", iTween.LoopType.loop, "speed", 1000.0F, "easeType", iTween.EaseType.linear));
@@ -89,7 +89,7 @@ public class TrainIntroScene : MonoBehaviour {
 	/// nexteffect runs when the bounce ends.
 	/// </summary>
 	public void endscene(){
-		iTween.MoveTo(GameObject.Find("next"),iTween.Hash("x",(float)8.91,"y",(float)-1.14,"time",1.0F,"easetype",iTween.EaseType.easeOutBounce,"oncomplete","nexteffect","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find("next"),iTween.Hash("x",8.91F,"y",-1.14F,"time",1.0F,"easetype",iTween.EaseType.easeOutBounce,"oncomplete","nexteffect","oncompletetarget",this.gameObject));
 		// Ping-pong makes p1 to p4 swing back and forth rather than turning one way.
 		iTween.RotateTo (GameObject.Find ("p1"), iTween.Hash ("z", -1080.0F, "loopType", iTween.LoopType.pingPong, "speed", 1000.0F, "easeType", iTween.EaseType.linear));
 		iTween.RotateTo (GameObject.Find ("p2"), iTween.Hash ("z", -1080.0F, "loopType", iTween.LoopType.pingPong, "speed", 1000.0F, "easeType", iTween.EaseType.linear));

@@ -82,7 +82,7 @@ public class TruckLevelController : MonoBehaviour {
 				// Parenting the controller under backcontroller makes it slide away with that
 				// object's one-second tween.
 				GameObject.Find ("controller").transform.parent=GameObject.Find ("backcontroller").transform;
-				iTween.MoveTo(GameObject.Find("backcontroller"),iTween.Hash("y",(float)-3.82,"time",1.0F,"easetype",iTween.EaseType.linear));
+				iTween.MoveTo(GameObject.Find("backcontroller"),iTween.Hash("y",-3.82F,"time",1.0F,"easetype",iTween.EaseType.linear));
 				endscene ();
 			}
 		}
@@ -104,7 +104,7 @@ public class TruckLevelController : MonoBehaviour {
 				if (truckcounter == 3) {
 				Destroy(GameObject.Find ("DepthMask2"));
 					GameObject.Find ("controller").transform.parent=GameObject.Find ("backcontroller").transform;
-					iTween.MoveTo(GameObject.Find("backcontroller"),iTween.Hash("y",(float)-3.82,"time",1.0F,"easetype",iTween.EaseType.linear));
+					iTween.MoveTo(GameObject.Find("backcontroller"),iTween.Hash("y",-3.82F,"time",1.0F,"easetype",iTween.EaseType.linear));
 					endscene ();
 				}
 		}
@@ -120,7 +120,7 @@ public class TruckLevelController : MonoBehaviour {
 			if(truckcounter==3){
 				Destroy(GameObject.Find ("DepthMask2"));
 				GameObject.Find ("controller").transform.parent=GameObject.Find ("backcontroller").transform;
-				iTween.MoveTo(GameObject.Find("backcontroller"),iTween.Hash("y",(float)-3.82,"time",1.0F,"easetype",iTween.EaseType.linear));
+				iTween.MoveTo(GameObject.Find("backcontroller"),iTween.Hash("y",-3.82F,"time",1.0F,"easetype",iTween.EaseType.linear));
 				endscene ();
 			}
 		}
@@ -137,7 +137,7 @@ public class TruckLevelController : MonoBehaviour {
 			if(truckcounter==3){
 				Destroy(GameObject.Find ("DepthMask2"));
 				GameObject.Find ("controller").transform.parent=GameObject.Find ("backcontroller").transform;
-				iTween.MoveTo(GameObject.Find("backcontroller"),iTween.Hash("y",(float)-3.82,"time",1.0F,"easetype",iTween.EaseType.linear));
+				iTween.MoveTo(GameObject.Find("backcontroller"),iTween.Hash("y",-3.82F,"time",1.0F,"easetype",iTween.EaseType.linear));
 				endscene ();
 			}
 		}
@@ -153,7 +153,7 @@ public class TruckLevelController : MonoBehaviour {
 			if(truckcounter==3){
 				Destroy(GameObject.Find ("DepthMask2"));
 				GameObject.Find ("controller").transform.parent=GameObject.Find ("backcontroller").transform;
-				iTween.MoveTo(GameObject.Find("backcontroller"),iTween.Hash("y",(float)-3.82,"time",1.0F,"easetype",iTween.EaseType.linear));
+				iTween.MoveTo(GameObject.Find("backcontroller"),iTween.Hash("y",-3.82F,"time",1.0F,"easetype",iTween.EaseType.linear));
 				endscene ();
 			}
 		}
@@ -174,7 +174,7 @@ public class TruckLevelController : MonoBehaviour {
 		}
 		// The truck levels land the arrow at x 3.07, y -0.87; nexteffect runs when it stops
 		// bouncing.
-		iTween.MoveTo(GameObject.Find("next"),iTween.Hash("x",(float)3.07,"y",(float)-0.87,"time",1.0F,"easetype",iTween.EaseType.easeOutBounce,"oncomplete","nexteffect","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find("next"),iTween.Hash("x",3.07F,"y",-0.87F,"time",1.0F,"easetype",iTween.EaseType.easeOutBounce,"oncomplete","nexteffect","oncompletetarget",this.gameObject));
 		GameObject.Find ("task5").GetComponent<AudioSource> ().Play ();
 		GameObject.Find ("task4").GetComponent<AudioSource> ().Play ();
 		iTween.RotateTo (GameObject.Find ("p1"), iTween.Hash ("z", -1080.0F, "loopType", iTween.LoopType.pingPong, "speed", 1000.0F, "easeType", iTween.EaseType.linear));
