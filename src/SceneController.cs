@@ -29,7 +29,6 @@ public class SceneController : MonoBehaviour {
 		
 	}
 	void resetscene(){
-		int counter1 = counter + 1;
 		// The machine goes back off screen to the left so entermachine slides it in from the same
 		// start.
 		GameObject.Find ("machine").transform.localPosition = new Vector2(-6.67f, 1.41f);
@@ -38,7 +37,7 @@ public class SceneController : MonoBehaviour {
 
 		
 		// The used item takes the next index name before the counter advances.
-		GameObject.Find ("item" + counter).transform.name="item"+counter1;
+		GameObject.Find ("item" + counter).transform.name="item"+(counter+1);
 		
 		
 		

@@ -100,16 +100,12 @@ public class TruckLoadScene : MonoBehaviour {
 		GameObject.Find("item"+value1).GetComponent<tk2dSprite>().color=new Color(1,1,1,1.0f);
 		GameObject.Find("item"+value2).GetComponent<tk2dSprite>().color=new Color(1,1,1,1.0f);
 
-		int newIndex1 = value2 + 1 ;
-		int newIndex2 = value2 + 2 ;
-		int newIndex3 = value2 + 3 ;
-
 		// Renaming the used items to the next three indices, e.g. 1 to 3 become 4 to 6, lets the
 		// same three objects be found by the next itemsDg; they were already restored in place and
 		// colour above.
-		GameObject.Find("item"+counter).transform.name= "item" +newIndex1;
-		GameObject.Find("item"+value1).transform.name= "item" +newIndex2;
-		GameObject.Find("item"+value2).transform.name= "item" +newIndex3;
+		GameObject.Find("item"+counter).transform.name= "item" +(value2+1);
+		GameObject.Find("item"+value1).transform.name= "item" +(value2+2);
+		GameObject.Find("item"+value2).transform.name= "item" +(value2+3);
 
 
 
