@@ -6,8 +6,8 @@ using UnityEngine;
 /// rockhint spots and slides out. Then the finale plays.
 /// </summary>
 public class MachineController : MonoBehaviour {
-    int counter;
-    int value1;
+    int hint1;
+    int hint2;
     int endcounter;
     int clip;
     
@@ -16,8 +16,8 @@ public class MachineController : MonoBehaviour {
         endcounter = 0;
         // Starts at -1 so the first += 2 gives hints 1 and 2; the four rounds use rockhint1 to
         // rockhint8.
-        counter = -1;
-        value1 = 0;
+        hint1 = -1;
+        hint2 = 0;
 
         // Tapping stays off until the machine has arrived.
         GameObject.Find("machine").GetComponent<tk2dButton>().enabled=false;
@@ -69,15 +69,15 @@ public class MachineController : MonoBehaviour {
         // up.
         GameObject.Find("Arrow2").AddComponent<LeftArrowEffect>();
 
-        counter += 2;
-        value1 = counter + 1;
-        Debug.Log(counter);
-        Debug.Log(value1);
+        hint1 += 2;
+        hint2 = hint1 + 1;
+        Debug.Log(hint1);
+        Debug.Log(hint2);
 
     }
     void machinebtn()
     {
-        // Turned off first so a second tap can't start another carry with the same counter.
+        // Turned off first so a second tap can't start another carry with the same hints.
         GameObject.Find("machine").GetComponent<tk2dButton>().enabled = false;
       
 
@@ -88,10 +88,10 @@ public class MachineController : MonoBehaviour {
 
 
         iTween.RotateTo(GameObject.Find("open1"), iTween.Hash("z", 8f, "time", 1f,  "easetype", iTween.EaseType.linear));
-        iTween.MoveTo(GameObject.Find("rock1"), iTween.Hash("x", GameObject.Find("rockhint" + counter).transform.localPosition.x, "y", GameObject.Find("rockhint" + counter).transform.localPosition.y, "time", 1f, "delay", 0.5f, "easetype", iTween.EaseType.linear));
+        iTween.MoveTo(GameObject.Find("rock1"), iTween.Hash("x", GameObject.Find("rockhint" + hint1).transform.localPosition.x, "y", GameObject.Find("rockhint" + hint1).transform.localPosition.y, "time", 1f, "delay", 0.5f, "easetype", iTween.EaseType.linear));
         // Only rock2 carries the oncomplete; both rocks share delay and time, so they arrive
         // together.
-        iTween.MoveTo(GameObject.Find("rock2"), iTween.Hash("x", GameObject.Find("rockhint" + value1).transform.localPosition.x, "y", GameObject.Find("rockhint" + value1).transform.localPosition.y, "time", 1f, "delay", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", "machineexit", "oncompletetarget", gameObject));
+        iTween.MoveTo(GameObject.Find("rock2"), iTween.Hash("x", GameObject.Find("rockhint" + hint2).transform.localPosition.x, "y", GameObject.Find("rockhint" + hint2).transform.localPosition.y, "time", 1f, "delay", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", "machineexit", "oncompletetarget", gameObject));
         iTween.ScaleTo(GameObject.Find("rock1"), iTween.Hash("x", 1f, "y", 1f, "time", 1f, "delay", 0.5f, "easetype", iTween.EaseType.linear));
         iTween.ScaleTo(GameObject.Find("rock2"), iTween.Hash("x", 1f, "y", 1f, "time", 1f, "delay", 0.5f, "easetype", iTween.EaseType.linear));
         
@@ -99,8 +99,8 @@ public class MachineController : MonoBehaviour {
     }
     void machineexit()
     {
-        GameObject.Find("rockhint" + counter).GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-        GameObject.Find("rockhint" + value1).GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
+        GameObject.Find("rockhint" + hint1).GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
+        GameObject.Find("rockhint" + hint2).GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         // Hints turn opaque and the rocks transparent, so the rocks look as if they settled on the
         // spots.
         GameObject.Find("rock1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);

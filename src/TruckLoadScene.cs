@@ -6,8 +6,8 @@ using UnityEngine;
 /// until exitcounter passes 9.
 /// </summary>
 public class TruckLoadScene : MonoBehaviour {
-	float truckvalue;
-	int counter , value1 , value2;
+	float truckstop;
+	int index1 , index2 , index3;
 	/// <summary>
 	/// Static so other scripts can raise it; it is zeroed in Start and decides in resetscene
 	/// whether another round runs.
@@ -17,23 +17,23 @@ public class TruckLoadScene : MonoBehaviour {
 	MoveTo moveobj = new MoveTo();
 	// Use this for initialization
 	void Start () {
-		value1=0;
-		value2=0;
+		index2=0;
+		index3=0;
 		exitcounter=0;
 		// Starts at -2 so the first itemsDg adds 3 and uses item1, item2 and item3.
-		counter=-2;
+		index1=-2;
 		// truckenter subtracts 1.35 before moving, so the first stop is at x -2.86, the next at
 		// -4.21, then -5.56.
-		truckvalue=-1.51f;
+		truckstop=-1.51f;
 		truckenter();
 	}
 
 	void truckenter()
 	{
 		// The stop point moves 1.35 further left each round and is never reset within the scene.
-		truckvalue -= 1.35f;
+		truckstop -= 1.35f;
 
-		iTween.MoveTo(GameObject.Find("truck"),iTween.Hash("x",truckvalue,"speed",3.0f,"easetype",iTween.EaseType.linear,"oncomplete","stoptruck1","oncompletetarget", gameObject));
+		iTween.MoveTo(GameObject.Find("truck"),iTween.Hash("x",truckstop,"speed",3.0f,"easetype",iTween.EaseType.linear,"oncomplete","stoptruck1","oncompletetarget", gameObject));
 		iTween.RotateTo(GameObject.Find("t1"),iTween.Hash("z",-1080.0f,"loopType",iTween.LoopType.loop,"speed",800.0f,"easeType",iTween.EaseType.linear));
 		iTween.RotateTo(GameObject.Find("t2"),iTween.Hash("z",-1080.0f,"loopType",iTween.LoopType.loop,"speed",800.0f,"easeType",iTween.EaseType.linear));
 		GameObject.Find("trucksound").GetComponent<AudioSource>().Play();
@@ -62,16 +62,16 @@ public class TruckLoadScene : MonoBehaviour {
 	void itemsDg()
 	{
 		// Round n uses items 3n-2 to 3n, for example 4, 5 and 6 on the second round.
-		counter += 3;
-		value1 = counter + 1;
-		value2 = counter + 2;
-		GameObject.Find("item"+counter).AddComponent<Draggable>();
-		GameObject.Find("item"+value1).AddComponent<Draggable>();
-		GameObject.Find("item"+value2).AddComponent<Draggable>();
+		index1 += 3;
+		index2 = index1 + 1;
+		index3 = index1 + 2;
+		GameObject.Find("item"+index1).AddComponent<Draggable>();
+		GameObject.Find("item"+index2).AddComponent<Draggable>();
+		GameObject.Find("item"+index3).AddComponent<Draggable>();
 
-		GameObject.Find("item"+counter).AddComponent<jellyeffect>();
-		GameObject.Find("item"+value1).AddComponent<jellyeffect>();
-		GameObject.Find("item"+value2).AddComponent<jellyeffect>();
+		GameObject.Find("item"+index1).AddComponent<jellyeffect>();
+		GameObject.Find("item"+index2).AddComponent<jellyeffect>();
+		GameObject.Find("item"+index3).AddComponent<jellyeffect>();
 
 		GameObject.Find("random"+Random.Range(1,15)).GetComponent<AudioSource>().Play();
 	}
@@ -92,20 +92,20 @@ public class TruckLoadScene : MonoBehaviour {
 		// Puts the rod back above so the next stoptruck1 can lower it again.
 		GameObject.Find("rod").transform.localPosition = new Vector2(2.638926f,1.19f);
 
-		GameObject.Find("item"+counter).transform.localPosition = new Vector2(0.7410738f,-0.7892482f);
-		GameObject.Find("item"+value1).transform.localPosition = new Vector2(0.2510741f,-0.7892482f);
-		GameObject.Find("item"+value2).transform.localPosition = new Vector2(-0.2689264f,-0.7892482f);
+		GameObject.Find("item"+index1).transform.localPosition = new Vector2(0.7410738f,-0.7892482f);
+		GameObject.Find("item"+index2).transform.localPosition = new Vector2(0.2510741f,-0.7892482f);
+		GameObject.Find("item"+index3).transform.localPosition = new Vector2(-0.2689264f,-0.7892482f);
 
-		GameObject.Find("item"+counter).GetComponent<tk2dSprite>().color=new Color(1,1,1,1.0f);
-		GameObject.Find("item"+value1).GetComponent<tk2dSprite>().color=new Color(1,1,1,1.0f);
-		GameObject.Find("item"+value2).GetComponent<tk2dSprite>().color=new Color(1,1,1,1.0f);
+		GameObject.Find("item"+index1).GetComponent<tk2dSprite>().color=new Color(1,1,1,1.0f);
+		GameObject.Find("item"+index2).GetComponent<tk2dSprite>().color=new Color(1,1,1,1.0f);
+		GameObject.Find("item"+index3).GetComponent<tk2dSprite>().color=new Color(1,1,1,1.0f);
 
 		// Renaming the used items to the next three indices, e.g. 1 to 3 become 4 to 6, lets the
 		// same three objects be found by the next itemsDg; they were already restored in place and
 		// colour above.
-		GameObject.Find("item"+counter).transform.name= "item" +(value2+1);
-		GameObject.Find("item"+value1).transform.name= "item" +(value2+2);
-		GameObject.Find("item"+value2).transform.name= "item" +(value2+3);
+		GameObject.Find("item"+index1).transform.name= "item" +(index3+1);
+		GameObject.Find("item"+index2).transform.name= "item" +(index3+2);
+		GameObject.Find("item"+index3).transform.name= "item" +(index3+3);
 
 
 
